@@ -12,25 +12,30 @@ namespace ConnectBRILEVEX
 {
     public partial class MainPage : MasterDetailPage
     {
+        /// <summary>
+        /// Drawer entries in display order. Each TargetType needs a public parameterless
+        /// constructor because Activator.CreateInstance builds it.
+        /// </summary>
         public List<MenuItemsPage> NStartlist { get; set; }
         public MainPage()
         {
             InitializeComponent();
             NStartlist = new List<MenuItemsPage>
             {
-                new MenuItemsPage{Title="Home" , Icon="homeicon.png" , TargetType=typeof(Tabmenus)},
+                new MenuItemsPage{Title="Home" , Icon="homeicon.png" , TargetType=typeof(TabMenuweb)},
                 new MenuItemsPage{Title="Website" , Icon="www.png" , TargetType=typeof(Websitew)},
                 new MenuItemsPage{Title="Mann Ki Baat" , Icon="voicemice.png" , TargetType=typeof(Mannkibat)},
                 new MenuItemsPage{Title="Facebook" , Icon="Facebookp.png" , TargetType=typeof(Facebookw)},
                 new MenuItemsPage{Title="Twitter" , Icon="Twitterp.png" , TargetType=typeof(Twitterw)},
                 new MenuItemsPage{Title="Instagram" , Icon="Instagramp.png" , TargetType=typeof(Instagramw)},
                 new MenuItemsPage{Title="Youtube" , Icon="Youtubep.png" , TargetType=typeof(Youtubew)},
+                new MenuItemsPage{Title="About Us" , Icon="ABOUTUSICON.png" , TargetType=typeof(Aboutusweb)},
             };
 
             navigationDrawerList.ItemsSource = NStartlist;
-            // Opens on Tabmenus wrapped in a NavigationPage so the detail pane has a navigation
+            // Opens on TabMenuweb wrapped in a NavigationPage so the detail pane has a navigation
             // stack before any menu tap.
-            Detail = new NavigationPage((Page)Activator.CreateInstance(typeof(Tabmenus)));
+            Detail = new NavigationPage((Page)Activator.CreateInstance(typeof(TabMenuweb)));
         }
 
         private void ShareBtn_Onclick(object sender, EventArgs e)

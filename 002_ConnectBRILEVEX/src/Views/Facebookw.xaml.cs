@@ -19,7 +19,7 @@ namespace ConnectBRILEVEX.Views
             Loading.IsVisible = true;
         }
 
-        private void WebOnNavigated(object sender, WebNavigatingEventArgs e)
+        private void WebOnNavigated(object sender, WebNavigatedEventArgs e)
         {
             Loading.IsVisible = false;
         }
