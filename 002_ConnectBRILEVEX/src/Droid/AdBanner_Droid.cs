@@ -4,6 +4,7 @@ using Android.Gms.Ads;
 using ConnectBRILEVEX.Droid;
 using Android.Content;
 using Android.Graphics;
+using ConnectBRILEVEX;
 
 [assembly: ExportRenderer(typeof(AdBannerm), typeof(AdBanner_Droid))]
 namespace ConnectBRILEVEX.Droid
