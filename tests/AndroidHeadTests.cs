@@ -36,12 +36,13 @@ namespace ConnectBRILEVEX.Tests
             var main = Launch();
             Assert.IsType<MainActivity>(Forms.Context);
             Assert.IsType<App>(Application.Current);
-            Assert.Equal(8, ((System.Collections.IList)main.Master.FindByName<ListView>("navigationDrawerList").ItemsSource).Count);
+            var drawer = main.Master.FindByName<ListView>("navigationDrawerList");
+            Assert.Equal(8, ((System.Collections.IList)drawer.ItemsSource).Count);
             var tabs = Assert.IsType<TabMenuweb>(((NavigationPage)main.Detail).CurrentPage);
             foreach (var feed in tabs.Children.Take(4))
                 AssertDrawn(FeedAd(feed));
 
-            ((IListViewController)main.Master.FindByName<ListView>("navigationDrawerList")).NotifyRowTapped(2, null);
+            ((IListViewController)drawer).NotifyRowTapped(2, null);
             AssertDrawn(FeedAd(((NavigationPage)main.Detail).CurrentPage));
         }
 

@@ -6,7 +6,6 @@ using Android.Content;
 using ConnectBRILEVEX;
 using ConnectBRILEVEX.Views;
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
