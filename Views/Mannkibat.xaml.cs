@@ -1,9 +1,12 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
 namespace ConnectBRILEVEX.Views {
     /// <summary>
-    ///       ///Class for Mannkibat xmal object.
+    /// Class for Mannkibat XAML object.
     ///     </summary>
-    [global::Xamarin.Forms.Xaml.XamlCompilation(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
-    public partial class Mannkibat : global::Xamarin.Forms.ContentPage {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class Mannkibat : ContentPage {
         
         /// <summary>
         /// Loading starts visible in the XAML, so the overlay covers the page until the first
@@ -11,25 +14,25 @@ namespace ConnectBRILEVEX.Views {
         /// </summary>
         public Mannkibat() {
             this.InitializeComponent();
-            this.Browser.Source = ((global::Xamarin.Forms.WebViewSource)("https://www.narendramodi.in/mann-ki-baat#0"));
+            this.Browser.Source = "https://www.narendramodi.in/mann-ki-baat#0";
         }
         
         /// <summary>
-        ///       ///Navigating.
+        /// Navigating.
         ///     </summary>
-        private void WebOnNavigating(object sender, global::Xamarin.Forms.WebNavigatingEventArgs s) {
+        private void WebOnNavigating(object sender, WebNavigatingEventArgs s) {
             this.Loading.IsVisible = true;
         }
         
         /// <summary>
-        ///       ///Navigated.
+        /// Navigated.
         ///     </summary>
-        private void WebOnNavigated(object sender, global::Xamarin.Forms.WebNavigatedEventArgs s) {
+        private void WebOnNavigated(object sender, WebNavigatedEventArgs s) {
             this.Loading.IsVisible = false;
         }
         
         /// <summary>
-        ///       ///On back button press.
+        /// On back button press.
         ///     </summary>
         protected override bool OnBackButtonPressed() {
             // Back steps through the WebView history first; returning true keeps this page open

@@ -1,8 +1,11 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
 namespace ConnectBRILEVEX.Views {
     
     
-    [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
-    public partial class Tabmenus : global::Xamarin.Forms.TabbedPage {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class Tabmenus : TabbedPage {
         public Tabmenus() {
             // Builds the four tabs declared in the XAML, in that order.
             this.InitializeComponent();

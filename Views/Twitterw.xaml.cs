@@ -1,9 +1,12 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
 namespace ConnectBRILEVEX.Views {
     /// <summary>
-    ///       ///Class for Twitterw xmal object.
+    /// Class for Twitterw XAML object.
     ///     </summary>
-    [global::Xamarin.Forms.Xaml.XamlCompilation(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
-    public partial class Twitterw : global::Xamarin.Forms.ContentPage {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class Twitterw : ContentPage {
         
         /// <summary>
         /// Loading starts visible in the XAML, so the overlay covers the feed until the first
@@ -11,27 +14,27 @@ namespace ConnectBRILEVEX.Views {
         /// </summary>
         public Twitterw() {
             this.InitializeComponent();
-            this.Browser.Source = ((global::Xamarin.Forms.WebViewSource)("https://mobile.twitter.com/narendramodi/"));
+            this.Browser.Source = "https://mobile.twitter.com/narendramodi/";
         }
         
         /// <summary>
-        ///       ///On Webview Navigating.
+        /// On Webview Navigating.
         ///     </summary>
-        private void WebOnNavigating(object sender, global::Xamarin.Forms.WebNavigatingEventArgs s) {
+        private void WebOnNavigating(object sender, WebNavigatingEventArgs s) {
             // Every navigation, including link taps inside the feed, shows the overlay again until
             // Navigated fires.
             this.Loading.IsVisible = true;
         }
         
         /// <summary>
-        ///       ///on Webview Navigated.
+        /// on Webview Navigated.
         ///     </summary>
-        private void WebOnNavigated(object sender, global::Xamarin.Forms.WebNavigatedEventArgs s) {
+        private void WebOnNavigated(object sender, WebNavigatedEventArgs s) {
             this.Loading.IsVisible = false;
         }
         
         /// <summary>
-        ///       ///On press back button.
+        /// On press back button.
         ///     </summary>
         protected override bool OnBackButtonPressed() {
             // Returning true keeps the page open while the WebView still has history.
