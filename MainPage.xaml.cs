@@ -16,11 +16,11 @@ namespace ConnectBRILEVEX
         /// Drawer entries in display order. Each TargetType needs a public parameterless
         /// constructor because Activator.CreateInstance builds it.
         /// </summary>
-        public List<MenuItemsPage> NStartlist { get; set; }
+        public List<MenuItemsPage> MenuList { get; set; }
         public MainPage()
         {
             InitializeComponent();
-            NStartlist = new List<MenuItemsPage>
+            MenuList = new List<MenuItemsPage>
             {
                 new MenuItemsPage{Title="Home" , Icon="homeicon.png" , TargetType=typeof(TabMenuweb)},
                 new MenuItemsPage{Title="Website" , Icon="www.png" , TargetType=typeof(Websitew)},
@@ -32,10 +32,10 @@ namespace ConnectBRILEVEX
                 new MenuItemsPage{Title="About Us" , Icon="ABOUTUSICON.png" , TargetType=typeof(Aboutusweb)},
             };
 
-            navigationDrawerList.ItemsSource = NStartlist;
+            navigationDrawerList.ItemsSource = MenuList;
             // Opens on TabMenuweb wrapped in a NavigationPage so the detail pane has a navigation
             // stack before any menu tap.
-            Detail = new NavigationPage((Page)Activator.CreateInstance(typeof(TabMenuweb)));
+            Detail = new NavigationPage(new TabMenuweb());
         }
 
         private void ShareBtn_Onclick(object sender, EventArgs e)
@@ -57,8 +57,7 @@ namespace ConnectBRILEVEX
             var item = e.SelectedItem as MenuItemsPage;
             // TargetType must be a Page subclass with a public parameterless constructor, or the
             // cast or CreateInstance throws.
-            var page = item.TargetType;
-            Detail = new NavigationPage((Page)Activator.CreateInstance(page));
+            Detail = new NavigationPage((Page)Activator.CreateInstance(item.TargetType));
             // Closing the drawer lets the new detail page show right after the pick.
             IsPresented = false;
         }
