@@ -51,9 +51,7 @@ namespace ConnectBRILEVEX.Droid
 
                 adView.AdUnitId = "ca-app-pub-0000000000000000/0000000000";
 
-                var requestbuilder = new AdRequest.Builder();
-
-                adView.LoadAd(requestbuilder.Build());
+                adView.LoadAd(new AdRequest.Builder().Build());
 
                 // Loading runs asynchronously, so the view is placed before any ad arrives.
                 SetNativeControl(adView);
